@@ -1,0 +1,33 @@
+using UnityEngine;
+using System.Collections;
+using UnityEngine.UI;
+
+public class whenNoteCollideInBox : MonoBehaviour {
+
+	public Canvas missedmenu;
+
+	// Use this for initialization
+	void Start () {
+		missedmenu = missedmenu.GetComponent<Canvas>();
+		missedmenu.enabled = false;
+
+	}
+
+	/// <summary>
+	/// Shows the missed menu for half a second. Each hit starts its own coroutine, so an earlier
+	/// one can hide the menu before a later one's half second is up.
+	/// </summary>
+	IEnumerator MyMethod() {
+		missedmenu.enabled = true;
+		float time = 0.5f;
+		yield return new WaitForSeconds (time);
+		missedmenu.enabled = false;
+	}
+	
+	void OnCollisionEnter (Collision collision)
+	{
+		if (collision.gameObject.tag == "note_collider") {
+			StartCoroutine (MyMethod ());
+		}
+	}
+}

@@ -1,0 +1,44 @@
+using System;
+using UnityEngine;
+using UnityScript.Lang;
+
+[Serializable]
+public class spawnObject : MonoBehaviour
+{
+	public GameObject prefab;
+
+	public int timeDelay;
+
+	public float[] choices = new float[] { 0.5f, 1f };
+
+	public float start = 0.5f;
+
+	public float howManyThings;
+
+	public spawnObject()
+	{
+		howManyThings = Extensions.get_length(choices);
+	}
+
+	public virtual System.Collections.IEnumerator Start()
+	{
+		// Integer overload excludes 4, so it waits whole seconds from timeDelay to 3.
+		yield return new WaitForSeconds(UnityEngine.Random.Range(timeDelay, 4));
+		while (true)
+		{
+			prefab.SetActive(true);
+			// With two choices, each pause falls between 0.5 and 2 seconds.
+			float myRandomIndex = UnityEngine.Random.Range(start, howManyThings);
+			yield return new WaitForSeconds(myRandomIndex);
+			UnityEngine.Object.Instantiate(prefab, transform.position, Quaternion.identity);
+		}
+	}
+
+	public virtual void Update()
+	{
+	}
+
+	public virtual void Main()
+	{
+	}
+}

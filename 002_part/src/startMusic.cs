@@ -1,0 +1,34 @@
+using System;
+using System.Collections;
+using UnityEngine;
+
+[Serializable]
+public class startMusic : MonoBehaviour
+{
+	public AudioClip aud;
+
+	public AudioSource aud1;
+
+	public int timeDelay;
+
+	public startMusic()
+	{
+		timeDelay = 3;
+	}
+
+	public virtual IEnumerator Start()
+	{
+		yield return new WaitForSeconds(timeDelay);
+		aud1 = (AudioSource)GetComponent(typeof(AudioSource));
+		// Needs an AudioSource on this object; PlayOneShot leaves its assigned clip unchanged.
+		GetComponent<AudioSource>().PlayOneShot(aud);
+	}
+
+	public virtual void Update()
+	{
+	}
+
+	public virtual void Main()
+	{
+	}
+}
