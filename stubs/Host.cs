@@ -125,13 +125,13 @@ namespace UnityEngine
 		public static string Describe (GameObject go)
 		{
 			var t = go.transform;
-			return go.name + (go.activeSelf ? "" : " (inactive)") + " at " + t.position + " turned " + t.eulerAngles + ": "
+			return go.name + (go.activeSelf ? "" : " (inactive)") + (go.kept ? " (kept)" : "") + " at " + t.position + " turned " + t.eulerAngles + ": "
 				+ string.Join (", ", go.components.Skip (1).Select (c => c.Describe ()));
 		}
 
 		public static string Describe ()
 		{
-			var s = new StringBuilder ();
+			var s = new StringBuilder ("Scene " + Application.loadedLevelName + Environment.NewLine);
 			foreach (var go in objects)
 				s.AppendLine (Describe (go));
 			s.AppendLine ("Time.timeScale " + Time.timeScale);
