@@ -133,7 +133,7 @@ public class menuscript2 : MonoBehaviour {
 		enemyscore.text = "0";
 		// These keys match the ones endGame writes through the cl key strings. Deleting them keeps
 		// a new round from showing the previous round's results.
-		PlayerPrefs.DeleteKey("Msx Combo");
+		PlayerPrefs.DeleteKey("Max Combo");
 		PlayerPrefs.DeleteKey("your score");
 		PlayerPrefs.DeleteKey("enemy score");
 		PlayerPrefs.DeleteKey("Good");
@@ -566,7 +566,7 @@ public class menuscript2 : MonoBehaviour {
 		bg6.SetActive (false);
 		bg7.SetActive (false);
 		hscore();
-		PlayerPrefs.SetString("Names", cl.name11);
+		PlayerPrefs.SetString("Names", name1);
 		PlayerPrefs.Save();
 
 
@@ -1246,7 +1246,7 @@ public class menuscript2 : MonoBehaviour {
 		cl.maxcomboint = 0;
 		yourscore.text = "0";
 		enemyscore.text = "0";
-		PlayerPrefs.DeleteKey("Msx Combo");
+		PlayerPrefs.DeleteKey("Max Combo");
 		PlayerPrefs.DeleteKey("your score");
 		PlayerPrefs.DeleteKey("enemy score");
 		PlayerPrefs.DeleteKey("Good");
