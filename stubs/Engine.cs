@@ -145,7 +145,7 @@ namespace UnityEngine
 		}
 	}
 
-	public sealed class Coroutine
+	sealed class Coroutine
 	{
 		internal MonoBehaviour owner;
 		internal IEnumerator body;
@@ -178,11 +178,7 @@ namespace UnityEngine
 		}
 	}
 
-	public class YieldInstruction
-	{
-	}
-
-	public sealed class WaitForSeconds : YieldInstruction
+	public sealed class WaitForSeconds
 	{
 		internal readonly float seconds;
 
@@ -192,7 +188,7 @@ namespace UnityEngine
 		}
 	}
 
-	public class AsyncOperation : YieldInstruction
+	public class AsyncOperation
 	{
 		internal int level, frames;
 		internal bool isDone;
