@@ -11,12 +11,12 @@ public static class scenes {
 
 	public static void build (int index) {
 		make ("Main Camera", typeof(Camera), typeof(AudioListener)).tag = "MainCamera";
-		if (index == 0) {
+		if (index < 2)
 			make ("music", typeof(AudioSource), typeof(audio)).GetComponent<AudioSource> ().clip = clip ("menu theme");
+		if (index == 0) {
 			make ("_manager", typeof(fadeIn));
 			make ("splash", typeof(fadeoutLoadLevel)).GetComponent<fadeoutLoadLevel> ().changescene = 1;
 		} else if (index == 1) {
-			make ("music", typeof(AudioSource), typeof(audio)).GetComponent<AudioSource> ().clip = clip ("menu theme");
 			make ("menu", typeof(menuscript), typeof(loadlevel), typeof(backButton), typeof(menuscript3));
 			make ("arcade", typeof(playArcade));
 			make ("mute", typeof(muteAudio));
