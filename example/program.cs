@@ -46,9 +46,7 @@ public static class program {
 			Host.Frame (frame, () => Host.Send (find (a[0]), "OnCollisionEnter", new Collision { gameObject = collider }));
 			break;
 		case "type":
-			var field = find (a[0]).GetComponent<InputField> ();
-			if (field.enabled)
-				field.text = rest.Split (' ', 2)[1];
+			Host.Frame (frame, () => { var field = find (a[0]).GetComponent<InputField> (); if (field.enabled) field.text = rest.Split (' ', 2)[1]; });
 			break;
 		case "key":
 			Host.key = rest;
