@@ -1,4 +1,5 @@
 using System.Linq;
+using UnityEngine;
 using Xunit;
 
 //the rules and branches that the jobs rest on.
@@ -26,6 +27,18 @@ public class rules : play {
 		run (clicks.Select (c => "click game " + c).ToArray ());
 		run ("click game back");
 		Assert.Equal (new[] { menu }, new[] { "arcademenu", "musicmenu", "instrumentsmenu", "difficultymenu", "scoremenu" }.Where (on));
+	}
+
+	[Fact]
+	public void a_round_shows_only_its_own_results_and_enters_only_its_own_songs_table () {
+		round ("startarcade", "startpop1", "startguitar", "startHard");
+		run ("wait 1.3");
+		hits (3, "hit perfect note_collider");
+		run ("hit good note_collider", "wait 183", "click game tryagain", "wait 1.3", "hit perfect note_collider", "wait 183");
+		Assert.Equal (new[] { "1", "0", "1" }, new[] { "t4", "t5", "t7" }.Select (text));
+		Assert.Equal ("300 100 0", string.Join (" ", new[] { 1, 2, 3 }.Select (r => PlayerPrefs.GetInt ("Top" + r + "5"))));
+		run ("click game startarcade", "click game startpop2");
+		Assert.Equal (0, PlayerPrefs.GetInt ("Top16"));
 	}
 
 	[Fact]

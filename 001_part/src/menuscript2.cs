@@ -86,8 +86,9 @@ public class menuscript2 : MonoBehaviour {
 		}
 	}
 	/// <summary>
-	/// This starts a round. It chooses the background for the instrument, clears the score in cl
-	/// and the saved result keys, and stops every audio source before the song and its timer start.
+	/// This starts a round. It chooses the background for the instrument, clears the score, combo
+	/// and note counts in cl, the score placed by the last round and the saved result keys, and
+	/// stops every audio source before the song and its timer start.
 	/// y counts the rounds played since selectmusic last reset it, and backend reads it to decide
 	/// on a bonus round.
 	/// </summary>
@@ -129,6 +130,7 @@ public class menuscript2 : MonoBehaviour {
 		cl.yourScore = 0;
 		cl.enemyscore = 0;
 		cl.maxcomboint = 0;
+		cl.comboint = cl.goodscore = cl.perfectscore = yourscore1 = 0;
 		yourscore.text = "0";
 		enemyscore.text = "0";
 		// These keys match the ones endGame writes through the cl key strings. Deleting them keeps
@@ -663,7 +665,7 @@ public class menuscript2 : MonoBehaviour {
 
 	public void startMusic()
 	{
-
+		yourscore1 = 0;
 		bg2.SetActive (true);
 		arcademenu.enabled = false;
 		instrumentsmenu.enabled = true;
@@ -1270,7 +1272,8 @@ public class menuscript2 : MonoBehaviour {
 	}
 	/// <summary>
 	/// The round's figures are written to PlayerPrefs and then read back into the fields ending in
-	/// 1. Update compares yourscore1 against the top-three table from the next frame on.
+	/// 1. Update compares yourscore1 against the top-three table from the next frame on, until
+	/// picking a song or starting a round sets it back to 0.
 	/// </summary>
 	void endGame()
 	{
