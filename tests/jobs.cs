@@ -257,8 +257,21 @@ public class jobs : play {
 	}
 
 	[Fact]
-	public void backend_returns_to_the_song_menu_and_the_secret_song_keeps_its_lives () {
+	public void backend_returns_to_the_song_menu_or_draws_the_bonus_round_and_the_secret_song_keeps_its_lives () {
 		round ("startarcade", "startmetal2", "startbass", "startEasy");
+		var bonus = find ("comboBonus").GetComponent<Text> ();
+		for (int press = 0; press < 80 && !bonus.enabled; press++) {
+			run ("click game backend");
+			Assert.True (bonus.enabled || on ("musicmenu") && show ("game").Contains ("plays song 0"));
+		}
+		Assert.Equal ("BONUS ROUND", bonus.text);
+		Assert.True (on ("scoremenu") && !on ("musicmenu"));
+		Assert.Contains ("plays song 8", show ("game"));
+		run ("wait 1.9");
+		Assert.True (bonus.enabled);
+		run ("wait 0.2");
+		Assert.False (bonus.enabled);
+		Assert.Contains ("plays song 8", show ("game"));
 		run ("click game backend");
 		Assert.True (on ("musicmenu"));
 		Assert.Contains ("plays song 0", show ("game"));

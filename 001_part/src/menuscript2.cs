@@ -1375,9 +1375,9 @@ public class menuscript2 : MonoBehaviour {
 		if (y > z)
 		{
 
-			// Range(0, Length) has an exclusive upper bound, so each of the four entries in
-			// randomscore has an equal chance of being picked.
-			random = randomscore[UnityEngine.Random.Range(0,randomscore.Length)];
+			// Range(0, Length) has an exclusive upper bound, so each of the four places in
+			// randomscore has an equal chance of being picked; the third starts the bonus round.
+			random = UnityEngine.Random.Range(0,randomscore.Length);
 			if(random == 2)
 			{
 				// pause is set to 1 before startPlay, so escape can pause the bonus round as well.
@@ -1426,7 +1426,7 @@ public class menuscript2 : MonoBehaviour {
 				StartCoroutine (MyMethod());
 			}
 		}
-		if (y == z)
+		else if (y == z)
 		{
 			startarcade();
 			music = 0;
