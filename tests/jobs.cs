@@ -124,6 +124,10 @@ public class jobs : play {
 		run ("click mute OnValueChanged false");
 		Assert.True (find ("Main Camera").GetComponent<AudioListener> ().enabled);
 		Assert.Equal (0, PlayerPrefs.GetInt ("mute"));
+		program.start ();
+		PlayerPrefs.SetInt ("mute", 1);
+		run ("load 1", "wait 0.04");
+		Assert.False (find ("Main Camera").GetComponent<AudioListener> ().enabled);
 	}
 
 	[Fact]
@@ -190,6 +194,8 @@ public class jobs : play {
 		Assert.Equal (1, Time.timeScale);
 		Assert.True (on ("scoremenu") && !on ("pausemenu") && active ("bg1"));
 		Assert.Contains ("plays song 5", show ("game"));
+		run ("wait 1.3", "hit perfect note_collider", "wait 181", "click game tryagain", "key escape");
+		Assert.Equal (0, Time.timeScale);
 	}
 
 	[Fact]

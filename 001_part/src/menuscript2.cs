@@ -783,7 +783,9 @@ public class menuscript2 : MonoBehaviour {
 						PlayerPrefs.SetString("Top11n",name1);
 						// Placing a score turns on the name field and returns straight away. The
 						// Save, the table reload, escape handling and the lives checks below are
-						// skipped for that frame.
+						// skipped, and the score is placed again each frame until a song or a round
+						// clears yourscore1, so a name that arcade or versus takes from the field
+						// relabels it.
 						namess.enabled = true;
 						return;
 					}

@@ -59,7 +59,9 @@ public class muteAudio : MonoBehaviour {
 	void Update () {
 		// Fetched again every frame so a listener in a newly loaded scene is found.
 		au1 = FindObjectsOfType(typeof(AudioListener)) as AudioListener[];
-		PlayerPrefs.GetInt ("mute");
+		// A mute stored by an earlier run holds again; y keeps its value while the key is unset.
+		y = PlayerPrefs.GetInt ("mute", y);
+		isOn1 = y == 1;
 		DontDestroyOnLoad(this.gameObject);
 		if (isOn1 || y == 1) {
 			au1 [0].enabled = false;
