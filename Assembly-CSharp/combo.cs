@@ -63,7 +63,7 @@ public class combo : MonoBehaviour {
 	}
 	
 
-	IEnumerator MyMethod()
+	IEnumerator showCombo()
 	{
 		//changes the display 
 		combomenu.enabled = true;
@@ -92,7 +92,7 @@ public class combo : MonoBehaviour {
 			cl.maxnotes++; //how many notes did the player pass.?
 			cl.comboint++;//if player hits a note,then...pass
 			Combo.text = cl.comboint.ToString();
-			StartCoroutine (MyMethod());
+			StartCoroutine (showCombo());
 			
 		}
 	}

@@ -5,10 +5,10 @@ public class fadeoutLoadLevel : MonoBehaviour {
 	public int changescene;
 	// Use this for initialization
 	void Start () {
-		StartCoroutine(MyMethod ());
+		StartCoroutine(fadeOutAndLoad ());
 	}
 	
-	IEnumerator MyMethod()
+	IEnumerator fadeOutAndLoad()
 	{
 		//for "exit" scene, the scene that automatically closes itself after time x 
 		yield return new WaitForSeconds (6f);

@@ -25,7 +25,7 @@ public class menuscript2 : MonoBehaviour {
 	public int[] randomscore = {0, 0, 300, 500};
 	/// <summary>
 	/// On load, the mode menu and the menu background are shown, and everything used during play is
-	/// hidden. Every audio source found is stopped, and MyMethod starts once per source.
+	/// hidden. Every audio source found is stopped, and playSong starts once per source.
 	/// </summary>
 	void Start () 
 	{
@@ -82,7 +82,7 @@ public class menuscript2 : MonoBehaviour {
 		foreach (AudioSource audioS in allAudioSources)
 		{
 			audioS.Stop();
-			StartCoroutine(MyMethod());
+			StartCoroutine(playSong());
 		}
 	}
 	/// <summary>
@@ -159,7 +159,7 @@ public class menuscript2 : MonoBehaviour {
 		{
 			audioS.Stop();
 		}
-		StartCoroutine(MyMethod());
+		StartCoroutine(playSong());
 		delayNotes ();
 		StartCoroutine (noteErased());
 		StartCoroutine(stopnotes());
@@ -171,7 +171,7 @@ public class menuscript2 : MonoBehaviour {
 	/// while songs 0 and 5 to 8 play at once. A song index with no branch here plays nothing, and
 	/// audioClip needs an entry for every index used.
 	/// </summary>
-	IEnumerator MyMethod ()
+	IEnumerator playSong ()
 	{
 		if (music == 0)
 		{
@@ -1425,14 +1425,14 @@ public class menuscript2 : MonoBehaviour {
 			{
 				startarcade();
 				music = 0;
-				StartCoroutine (MyMethod());
+				StartCoroutine (playSong());
 			}
 		}
 		else if (y == z)
 		{
 			startarcade();
 			music = 0;
-			StartCoroutine (MyMethod());
+			StartCoroutine (playSong());
 		}
 		
 	}

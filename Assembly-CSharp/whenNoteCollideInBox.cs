@@ -17,7 +17,7 @@ public class whenNoteCollideInBox : MonoBehaviour {
 	/// Shows the missed menu for half a second. Each hit starts its own coroutine, so an earlier
 	/// one can hide the menu before a later one's half second is up.
 	/// </summary>
-	IEnumerator MyMethod() {
+	IEnumerator showMissed() {
 		missedmenu.enabled = true;
 		float time = 0.5f;
 		yield return new WaitForSeconds (time);
@@ -27,7 +27,7 @@ public class whenNoteCollideInBox : MonoBehaviour {
 	void OnCollisionEnter (Collision collision)
 	{
 		if (collision.gameObject.tag == "note_collider") {
-			StartCoroutine (MyMethod ());
+			StartCoroutine (showMissed ());
 		}
 	}
 }
