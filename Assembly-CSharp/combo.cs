@@ -67,8 +67,7 @@ public class combo : MonoBehaviour {
 	{
 		//changes the display 
 		combomenu.enabled = true;
-		// Both bounds are equal, so this always waits 0.3 seconds.
-		yield return new WaitForSeconds(Random.Range(0.3f,0.3f));
+		yield return new WaitForSeconds(0.3f);
 		combomenu.enabled = false;
 	}
 

@@ -431,9 +431,8 @@ public class menuscript2 : MonoBehaviour {
 	/// </summary>
 	IEnumerator noteErased()
 	{
-		float noteEraserDelayed = 1.5f;
 		noteEraser.SetActive (true);
-		yield return new WaitForSeconds (noteEraserDelayed);
+		yield return new WaitForSeconds (1.5f);
 		noteEraser.SetActive (false);
 	}
 	public AudioClip[] audioClip;
@@ -1198,8 +1197,7 @@ public class menuscript2 : MonoBehaviour {
 	/// </summary>
 	IEnumerator delayLives()
 	{
-		float life = 1.2f;
-		yield return new WaitForSeconds(life);
+		yield return new WaitForSeconds(1.2f);
 		cl.yourScore = 0;
 		cl.enemyscore = 0;
 		cl.missedscore = 0;

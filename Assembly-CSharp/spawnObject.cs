@@ -28,8 +28,7 @@ public class spawnObject : MonoBehaviour
 		{
 			prefab.SetActive(true);
 			// With two choices, each pause falls between 0.5 and 2 seconds.
-			float myRandomIndex = UnityEngine.Random.Range(start, howManyThings);
-			yield return new WaitForSeconds(myRandomIndex);
+			yield return new WaitForSeconds(UnityEngine.Random.Range(start, howManyThings));
 			UnityEngine.Object.Instantiate(prefab, transform.position, Quaternion.identity);
 		}
 	}

@@ -19,8 +19,7 @@ public class whenNoteCollideInBox : MonoBehaviour {
 	/// </summary>
 	IEnumerator showMissed() {
 		missedmenu.enabled = true;
-		float time = 0.5f;
-		yield return new WaitForSeconds (time);
+		yield return new WaitForSeconds (0.5f);
 		missedmenu.enabled = false;
 	}
 	
