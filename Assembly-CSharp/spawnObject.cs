@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using UnityScript.Lang;
 
 [Serializable]
 public class spawnObject : MonoBehaviour
@@ -17,7 +16,7 @@ public class spawnObject : MonoBehaviour
 
 	public spawnObject()
 	{
-		howManyThings = Extensions.get_length(choices);
+		howManyThings = choices.Length;
 	}
 
 	public virtual System.Collections.IEnumerator Start()

@@ -19,7 +19,7 @@ public class startMusic : MonoBehaviour
 	public virtual IEnumerator Start()
 	{
 		yield return new WaitForSeconds(timeDelay);
-		aud1 = (AudioSource)GetComponent(typeof(AudioSource));
+		aud1 = GetComponent<AudioSource>();
 		// Needs an AudioSource on this object; PlayOneShot leaves its assigned clip unchanged.
 		GetComponent<AudioSource>().PlayOneShot(aud);
 	}

@@ -97,11 +97,6 @@ namespace UnityEngine
 			return gameObject.GetComponent<T> ();
 		}
 
-		public Component GetComponent (Type type)
-		{
-			return gameObject.GetComponent (type);
-		}
-
 		internal virtual string Describe ()
 		{
 			return GetType ().Name;
@@ -410,16 +405,5 @@ namespace UnityEngine.SceneManagement
 	// The scripts import this namespace and call nothing in it.
 	public static class SceneManager
 	{
-	}
-}
-
-namespace UnityScript.Lang
-{
-	public static class Extensions
-	{
-		public static int get_length (Array array)
-		{
-			return array.Length;
-		}
 	}
 }
