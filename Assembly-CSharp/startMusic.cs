@@ -21,7 +21,7 @@ public class startMusic : MonoBehaviour
 		yield return new WaitForSeconds(timeDelay);
 		aud1 = GetComponent<AudioSource>();
 		// Needs an AudioSource on this object; PlayOneShot leaves its assigned clip unchanged.
-		GetComponent<AudioSource>().PlayOneShot(aud);
+		aud1.PlayOneShot(aud);
 	}
 
 	public virtual void Update()
