@@ -1387,6 +1387,7 @@ public class menuscript2 : MonoBehaviour {
 				cl.maxcomboint = 0;
 				cl.enemyscore = 0;
 				cl.yourScore = 0;
+				cl.missedscore = cl.maxnotes = 0;
 				StartCoroutine(bonusText());
 				enemytext.enabled = false;
 				enemyscore.enabled = false;

@@ -265,12 +265,15 @@ public class jobs : play {
 	[Fact]
 	public void backend_returns_to_the_song_menu_or_draws_the_bonus_round_and_the_secret_song_keeps_its_lives () {
 		round ("startarcade", "startmetal2", "startbass", "startEasy");
+		run ("wait 1.3", "hit missbox note_collider");
+		Assert.Equal (new[] { 1, 1 }, new[] { cl.maxnotes, cl.missedscore });
 		var bonus = find ("comboBonus").GetComponent<Text> ();
 		for (int press = 0; press < 80 && !bonus.enabled; press++) {
 			run ("click game backend");
 			Assert.True (bonus.enabled || on ("musicmenu") && show ("game").Contains ("plays song 0"));
 		}
 		Assert.Equal ("BONUS ROUND", bonus.text);
+		Assert.Equal (new[] { 0, 0 }, new[] { cl.maxnotes, cl.missedscore });
 		Assert.True (on ("scoremenu") && !on ("musicmenu"));
 		Assert.Contains ("plays song 8", show ("game"));
 		run ("wait 1.9");
